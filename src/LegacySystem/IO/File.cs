@@ -1,0 +1,16 @@
+using _System=System;
+using System.IO;
+using _System.Text;
+
+namespace LegacySystem.IO
+{
+	/// <summary>
+	/// Holds no fields and does nothing beyond being constructible.
+	/// </summary>
+	public class File
+	{
+		public File ()
+		{
+		}
+	}
+}
