@@ -1,6 +1,6 @@
 using _System=System;
 using System.IO;
-using _System.Text;
+using System.Text;
 
 namespace LegacySystem.IO
 {
