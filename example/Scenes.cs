@@ -42,6 +42,9 @@ public static class Scenes
 		menu.hd = 2.4f;
 		menu.hm = 3.8f;
 		menu.he = 5.2f;
+		menu.MainMenu = main;
+		menu.diffmenu = difficulty;
+		menu.mgamesmenu = more;
 		DifficultyButtonMenu difficultyButton = Button<DifficultyButtonMenu>(main, "difficulty", 400, 50);
 		difficultyButton.MainMenu = main;
 		difficultyButton.diffmenu = difficulty;

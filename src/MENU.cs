@@ -11,6 +11,9 @@ public class MENU : MonoBehaviour {
 	public GUIStyle difficulty;
 	public GUIStyle moregames;
 	public GUIStyle exit;
+	public GameObject MainMenu;
+	public GameObject diffmenu;
+	public GameObject mgamesmenu;
 
 
 	public float width;
@@ -47,12 +50,21 @@ public class MENU : MonoBehaviour {
 			Application.LoadLevel("iq");
 
 		}
-		// The Difficulty and More Games buttons here have empty handlers.
 		if (GUI.Button(new Rect(Screen.width/width,Screen.height/height*hd,132,39.6f),mdifficulty,difficulty))
 		{
+			if (diffmenu.activeInHierarchy == false && MainMenu.activeInHierarchy == true)
+			{
+				diffmenu.SetActive(true);
+				MainMenu.SetActive(false);
+			}
 		}
 		if (GUI.Button(new Rect(Screen.width/width,Screen.height/height*hm,132,39.6f),mmoregames,moregames))
 		{
+			if (mgamesmenu.activeInHierarchy == false && MainMenu.activeInHierarchy == true)
+			{
+				mgamesmenu.SetActive(true);
+				MainMenu.SetActive(false);
+			}
 		}
 		if (GUI.Button(new Rect(Screen.width/width,Screen.height/height*he,132,39.6f),mexit,exit))
 		{

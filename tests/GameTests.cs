@@ -62,8 +62,14 @@ public class GameTests
 	int Lines(string text) => output.ToString().Split('\n').Count(line => line.Contains(text));
 
 	[Fact]
-	public void MainMenuPlaysAndQuits()
+	public void MainMenuOpensMenusPlaysAndQuits()
 	{
+		Click("difficulty");
+		Assert.True(Showing("DifficultyMenu") && !Showing("MainMenu"));
+		Click("back");
+		Click("moregames");
+		Assert.True(Showing("MoreGamesMenu") && !Showing("MainMenu"));
+		Click("back");
 		Click("exit");
 		Click("exit", 1);
 		Assert.Equal(2, Lines("Application: quit"));
