@@ -84,7 +84,7 @@ public static class Program
 		Console.WriteLine("level " + Application.loadedLevel + " " + Application.loadedLevelName);
 		foreach ((Texture texture, Rect rect) in Engine.drawn)
 			Console.WriteLine($"  button {texture.name} at {rect.x:0.#},{rect.y:0.#} size {rect.width:0.#}x{rect.height:0.#}");
-		foreach (GameObject o in Engine.Objects)
+		foreach (GameObject o in Engine.gameObjects)
 		{
 			GUIText text = o.GetComponent<GUIText>();
 			if (text != null)

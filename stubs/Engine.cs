@@ -18,7 +18,7 @@ namespace UnityEngine
 		/// <summary>
 		/// The live GameObjects, in creation order.
 		/// </summary>
-		public static IReadOnlyList<GameObject> Objects => objects;
+		public static IReadOnlyList<GameObject> gameObjects => objects;
 
 		/// <summary>
 		/// Each button drawn in the last frame's OnGUI pass.

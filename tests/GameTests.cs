@@ -203,7 +203,7 @@ public class GameTests
 
 		Click("play");
 		Click("home");
-		Assert.Single(Engine.Objects, o => o.name == "Mus");
+		Assert.Single(Engine.gameObjects, o => o.name == "Mus");
 		Assert.Same(music, GameObject.Find("Mus").audio);
 	}
 }
