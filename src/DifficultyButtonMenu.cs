@@ -12,13 +12,8 @@ public class DifficultyButtonMenu : MonoBehaviour {
 	public float height;
 	public float hm;
 
-	/// <summary>
-	/// Calling OnGUI from Update as well as from the engine makes GUI.Button run outside a GUI
-	/// event.
-	/// </summary>
 	void Update()
 	{
-		OnGUI();
 	}
 	void OnGUI()
 	{

@@ -35,18 +35,17 @@ public class Mouse : MonoBehaviour {
 			bool doesCollide = Physics.Raycast(ray.origin, ray.direction, out rayHit);
 			
 			// The hit object and its depth are grabbed only at the first frame of a press, so the
-			// same piece is held until release.
-			if(doesCollide && !lockObj ) {
-				collideObj = rayHit.collider.gameObject ;
+			// same piece is held until release; a press that begins over nothing holds nothing.
+			if( !lockObj ) {
+				collideObj = doesCollide ? rayHit.collider.gameObject : null ;
 				distance = rayHit.distance ;
 			}
 			lockObj = true ;
 			// The piece follows the ray at its original hit distance and keeps its own z.
 			posObj = ray.origin + distance * ray.direction ;
 			
-			// If the press began over nothing and no object has been picked yet, collideObj is
-			// null and this throws.
-			collideObj.transform.position = new Vector3(posObj.x , posObj.y , collideObj.transform.position.z);
+			if( collideObj != null )
+				collideObj.transform.position = new Vector3(posObj.x , posObj.y , collideObj.transform.position.z);
 		}else{
 			lockObj = false ;
 		}
@@ -71,8 +70,9 @@ public class Mouse : MonoBehaviour {
 	}
 	
 	void OnDoubleClick(){
-		// It rotates the last dragged object, which may be stale or null.
-		collideObj.transform.Rotate( new Vector3(0,0,90));
+		// It rotates the object that the last press picked, if any.
+		if( collideObj != null )
+			collideObj.transform.Rotate( new Vector3(0,0,90));
 		
 	}
 }

@@ -15,7 +15,6 @@ public class NormalLevelButton : MonoBehaviour {
 
 	void Update ()
 	{	
-		OnGUI ();
 	}
 
 	void OnGUI ()

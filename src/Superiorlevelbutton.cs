@@ -15,7 +15,6 @@ public class Superiorlevelbutton : MonoBehaviour {
 
 	void Update ()
 	{	
-		OnGUI ();
 	}
 
 	void OnGUI ()

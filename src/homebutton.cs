@@ -9,7 +9,6 @@ public class homebutton : MonoBehaviour {
 	public float	hm;
 
 	void Update () {
-		OnGUI();
 	}
 
 	void OnGUI(){

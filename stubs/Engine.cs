@@ -154,12 +154,13 @@ namespace UnityEngine
 	{
 		/// <summary>
 		/// True when called in the OnGUI pass of a frame in which the left button was released inside
-		/// the rect (GUI points: y down from the top); false at any other time.
+		/// the rect (GUI points: y down from the top), else false. Outside the OnGUI pass it throws,
+		/// as in the engine.
 		/// </summary>
 		public static bool Button(Rect position, Texture image, GUIStyle style)
 		{
 			if (!Engine.inGUI)
-				return false;
+				throw new ArgumentException("GUI.Button is called outside the OnGUI pass");
 			Engine.drawn.Add((image, position));
 			float x = Input.mousePosition.x, y = Screen.height - Input.mousePosition.y;
 			return Input.up && x >= position.x && x < position.x + position.width && y >= position.y && y < position.y + position.height;

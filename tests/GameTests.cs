@@ -13,10 +13,12 @@ using Xunit;
 public class GameTests
 {
 	readonly StringWriter output = new StringWriter();
+	readonly StringWriter errors = new StringWriter();
 
 	public GameTests()
 	{
 		Console.SetOut(output);
+		Console.SetError(errors);
 		NewGame();
 	}
 
@@ -98,6 +100,7 @@ public class GameTests
 			}
 		Click("back");
 		Assert.True(Showing("MainMenu") && !Showing("DifficultyMenu"));
+		Assert.Equal("", errors.ToString());
 	}
 
 	[Theory]
@@ -141,15 +144,20 @@ public class GameTests
 	}
 
 	[Fact]
-	public void DoubleClickTurnsTheLastDraggedPiece()
+	public void DragMovesOnlyThePieceUnderThePressAndDoubleClickTurnsIt()
 	{
 		Open("normal", "n1");
+		Do($"click 700 450");
 		Vector3 start = Program.Point(GameObject.Find("kusok"));
 		Do($"drag {start.x} {start.y} {start.x} 300");
+		Do($"wait 1");
+		Do($"click 700 450");
+		Assert.Equal(300, Program.Point(GameObject.Find("kusok")).y, 0.5f);
 		Do($"wait 1");
 		Do($"click {start.x} 300");
 		Do($"click {start.x} 300");
 		Assert.Equal(90, GameObject.Find("kusok").transform.eulerAngles.z);
+		Assert.Equal("", errors.ToString());
 	}
 
 	[Fact]
@@ -188,6 +196,7 @@ public class GameTests
 		Click("home");
 		Assert.Equal(3, Lines("loaded level 0"));
 		Assert.True(Showing("MainMenu") && !Showing("DifficultyMenu"));
+		Assert.Equal("", errors.ToString());
 	}
 
 	[Fact]
