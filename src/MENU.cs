@@ -1,5 +1,5 @@
 using UnityEngine;
-using _IO=System.IO;
+using System.IO;
 
 public class MENU : MonoBehaviour {
 

@@ -1,4 +1,4 @@
-using _System=System;
+using System;
 using System.IO;
 using System.Text;
 
