@@ -43,15 +43,15 @@ public class Buttons : MonoBehaviour {
 		}
 		if (backn)
 		{
-			chekstatusabckn();
+			checkstatusbackn();
 		}
 		if (backs)
 		{
-			chekstatusabcks();
+			checkstatusbacks();
 		}
 		if (backg)
 		{
-			chekstatusabckg();
+			checkstatusbackg();
 		}
 
 		if (home)
@@ -77,7 +77,7 @@ public class Buttons : MonoBehaviour {
 	/// The three back handlers share one rule: leave a level list only while it is showing, then
 	/// reopen the difficulty menu.
 	/// </summary>
-	private void chekstatusabckn()
+	private void checkstatusbackn()
 	{
 		if (DifficultyMenu.activeInHierarchy == false && normallevelmenu.activeInHierarchy == true)
 		{
@@ -86,7 +86,7 @@ public class Buttons : MonoBehaviour {
 		}
 	}
 
-	private void chekstatusabcks()
+	private void checkstatusbacks()
 	{
 		if (DifficultyMenu.activeInHierarchy == false && superiorlevelmenu.activeInHierarchy == true)
 		{
@@ -95,7 +95,7 @@ public class Buttons : MonoBehaviour {
 		}
 	}
 
-	private void chekstatusabckg()
+	private void checkstatusbackg()
 	{
 		if (DifficultyMenu.activeInHierarchy == false && glmenu.activeInHierarchy == true)
 		{
