@@ -32,7 +32,7 @@ public class Moregames : MonoBehaviour {
 	{
 		if (GUI.Button(new Rect(Screen.width/Width,Screen.height/Height*Hm, 100,100), Textura, Stil))
 		{
-			knopkaa();
+			knopka();
 		}
 	}
 
@@ -40,7 +40,7 @@ public class Moregames : MonoBehaviour {
 	/// Each flag opens one store page. The checks are independent, so several set flags open
 	/// several pages.
 	/// </summary>
-	void knopkaa()
+	void knopka()
 	{
 		if(Towerdefense)
 		{
@@ -59,7 +59,7 @@ public class Moregames : MonoBehaviour {
 
 		if(Back)
 		{
-			checkstatuss();
+			checkstatus();
 		}
 
 		if(runsanta)
@@ -81,7 +81,7 @@ public class Moregames : MonoBehaviour {
 	/// <summary>
 	/// It hides the games menu even when the main menu was not reactivated.
 	/// </summary>
-	void checkstatuss()
+	void checkstatus()
 	{
 		if (mainMenu.activeInHierarchy == false && MoreGamesMenu.activeInHierarchy == true)
 		{

@@ -30,7 +30,7 @@ public class NormalGames : MonoBehaviour {
 	{
 		if (GUI.Button (new Rect (Screen.width/Width,Screen.height/Height * Hm, Screen.width/7,Screen.height/7), Textura , Stil ))
 		{	
-			knopkaa();
+			knopka();
 		}
 		
 	}
@@ -38,7 +38,7 @@ public class NormalGames : MonoBehaviour {
 	/// <summary>
 	/// Each true flag loads its scene. n1 to n9 load build indices 1 to 9.
 	/// </summary>
-	void knopkaa (){
+	void knopka (){
 		if (n1 )
 		{
 			Application.LoadLevel (1);
@@ -86,7 +86,7 @@ public class NormalGames : MonoBehaviour {
 		
 		if (Back)
 		{
-			checkstatuss();			
+			checkstatus();			
 		}
 	}
 	
@@ -94,7 +94,7 @@ public class NormalGames : MonoBehaviour {
 	/// Shows the more-games menu only if it is hidden and this level menu is showing. The level
 	/// menu is hidden in every case.
 	/// </summary>
-	void checkstatuss (){
+	void checkstatus (){
 		if (!moregamesmenu.activeInHierarchy && normallevelmenu.activeInHierarchy){
 			moregamesmenu.SetActive(true);		
 		}

@@ -28,7 +28,7 @@ public class Superiorgames : MonoBehaviour {
 	{
 		if (GUI.Button (new Rect (Screen.width/Width,Screen.height/Height * Hm, Screen.width/7,Screen.height/7), Textura , Stil ))
 		{	
-			knopkaa();
+			knopka();
 		}
 		
 	}
@@ -36,7 +36,7 @@ public class Superiorgames : MonoBehaviour {
 	/// <summary>
 	/// s1 to s9 load build indices 10 to 18, right after the normal levels' 1 to 9.
 	/// </summary>
-	void knopkaa (){
+	void knopka (){
 		if (s1 )
 		{
 			Application.LoadLevel (10);
@@ -84,7 +84,7 @@ public class Superiorgames : MonoBehaviour {
 		
 		if (Back)
 		{
-			checkstatuss();
+			checkstatus();
 			
 		}
 	}
@@ -93,7 +93,7 @@ public class Superiorgames : MonoBehaviour {
 	/// Shows the more-games menu only if it is hidden and this level menu is showing. The level
 	/// menu is hidden in every case.
 	/// </summary>
-	void checkstatuss (){
+	void checkstatus (){
 		if (!moregamesmenu.activeInHierarchy && superiorlevelmenu.activeInHierarchy){
 			moregamesmenu.SetActive(true);		
 		}

@@ -31,14 +31,14 @@ public class geniusgames : MonoBehaviour {
 		// Width, Height and Hm are divisors and a multiplier of the screen size, so a Width or
 		// Height of zero gives an infinite position.
 		if(GUI.Button(new Rect(Screen.width/Width,Screen.height/Height*Hm,Screen.width/7,Screen.height/7),Textura,Stil)){
-			knopkaa();
+			knopka();
 		}
 	}
 
 	/// <summary>
 	/// Flags are not exclusive; every set flag acts, and the last level load requested wins.
 	/// </summary>
-	void knopkaa(){
+	void knopka(){
 		if(g1){
 			Application.LoadLevel(19);
 		}
@@ -67,11 +67,11 @@ public class geniusgames : MonoBehaviour {
 			Application.LoadLevel(27);
 		}
 		if(Back){
-			checkstatuss();
+			checkstatus();
 		}
 	}
 
-	void checkstatuss(){
+	void checkstatus(){
 		// The more-games menu is only reopened when it is hidden and the level menu is showing.
 		if(moregamesmenu.activeInHierarchy == false && geniuslevelmenu.activeInHierarchy == true){
 			moregamesmenu.SetActive(true);
